@@ -1,0 +1,21 @@
+using System.Windows.Controls;
+using ZenteTec.CommonControls.Contracts.Ordering;
+using ZenteTec.Wpf.Extensions;
+using ZenteTec.CommonControls.UI.Ordering;
+using ZenteTec.CncWood.Contracts.FramingExtensions;
+using ZenteTec.CommonControls.UI.Plugin;
+
+namespace ZenteTec.CncWood.ExporterConfiguration.OrderFramesBy;
+
+/// <summary>
+/// Interaction logic for OrderFramesByView.xaml
+/// </summary>
+public partial class OrderFramesByView : UserControl
+{
+    public OrderFramesByView()
+    {
+        // Creates OrderByControl (row 0) and OrderMembersByControl (row 1); both fields are null
+        // before this call.
+        InitializeComponent();
+    }
+}

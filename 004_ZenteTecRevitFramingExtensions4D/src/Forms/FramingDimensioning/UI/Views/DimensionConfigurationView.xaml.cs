@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+
+namespace ZenteTec.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+  public partial class DimensionConfigurationView : UserControl
+  {
+    public DimensionConfigurationView()
+    {
+      // All content and bindings are defined in XAML.
+      InitializeComponent();
+    }
+  }
+}

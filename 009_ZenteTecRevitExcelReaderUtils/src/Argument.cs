@@ -1,0 +1,23 @@
+#region Namespaces
+
+
+#endregion // Namespaces
+
+namespace ZenteTec.Revit.ExcelReader.Utils
+{
+	class Argument<T> : IArgument<T>
+	{
+		T _value;
+
+		public Argument(T value)
+		{
+			_value = value;
+		}
+
+		/// <summary>
+		/// Explicit implementation, so Value is reachable only through an IArgument&lt;T&gt;
+		/// reference.
+		/// </summary>
+		T IArgument<T>.Value { get { return _value; } }
+	}
+}
