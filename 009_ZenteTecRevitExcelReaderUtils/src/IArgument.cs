@@ -1,0 +1,7 @@
+namespace ZenteTec.Revit.ExcelReader.Utils
+{
+	interface IArgument<T>
+	{
+		T Value { get; }
+	}
+}

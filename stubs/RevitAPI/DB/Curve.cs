@@ -1,0 +1,31 @@
+// Stand-in for the host program's API: a bounded straight curve between two points.
+namespace Autodesk.Revit.DB;
+
+public abstract class Curve : GeometryObject
+{
+    protected XYZ Start;
+    protected XYZ End;
+
+    public XYZ GetEndPoint(int index) => index == 0 ? Start : End;
+
+    public double Length => Start.DistanceTo(End);
+}
+
+public class Line : Curve
+{
+    private Line(XYZ start, XYZ end)
+    {
+        Start = start;
+        End = end;
+    }
+
+    public static Line CreateBound(XYZ start, XYZ end) => new(start, end);
+
+    public XYZ Direction => End.Subtract(Start).Normalize();
+
+    public XYZ Origin => Start;
+}
+
+public class GeometryObject
+{
+}
