@@ -1,5 +1,4 @@
 using Ac.Mui;
-using ZenteTec.Common;
 using System.ComponentModel;
 using System.Text;
 

@@ -1,0 +1,19 @@
+namespace ZenteTec.BimCore.Enums;
+
+/// <summary>
+/// Where a parameter's value comes from.
+/// </summary>
+public enum ParameterSource
+{
+    Instance,
+    Type,
+    CalculatedInstance,
+    ByAdditionalInfo,
+}
+
+public enum ParameterValueType
+{
+    String,
+    Integer,
+    Double,
+}
