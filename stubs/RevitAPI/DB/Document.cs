@@ -7,7 +7,16 @@ public class Document
 {
     private long _nextId = 1000;
 
+    public Document()
+    {
+        Create = new Creation.ItemFactoryBase(this);
+    }
+
     public List<Element> Elements { get; } = [];
+
+    public Creation.ItemFactoryBase Create { get; }
+
+    public View ActiveView { get; set; }
 
     /// <summary>Stand-in for the host creating an element: gives it an id and a unique id.</summary>
     public T Add<T>(T element) where T : Element

@@ -7,4 +7,5 @@ public class Element
     public string UniqueId { get; set; }
     public Document Document { get; set; }
     public virtual string Name { get; set; }
+    public Location Location { get; set; }
 }

@@ -11,4 +11,6 @@ public class UIDocument
     }
 
     public Document Document { get; }
+
+    public View ActiveView => Document.ActiveView;
 }
