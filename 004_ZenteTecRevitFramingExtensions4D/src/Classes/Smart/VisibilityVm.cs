@@ -4,12 +4,10 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows;
 using System.Xml.Serialization;
-using ZenteTec.Common.Model;
 using ZenteTec.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using ZenteTec.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using ZenteTec.Revit.FramingExtensions4D.Core;
 using Ac.Mui;
-using ZenteTec.Revit.FramingDimensioning.BusinessLogic.Element.Model;
 using System.Collections.ObjectModel;
 using ZenteTec.CommonControls.UI;
 using ZenteTec.CommonControls.UI.DisplayModel;
@@ -77,9 +75,9 @@ namespace ZenteTec.Revit.FramingExtensions4D.Classes.Smart
             // the enum value the model stores.
             AvailableItems = new ObservableCollection<DisplayModel<PointFaceOrHostBasedFilter>>()
             {
-                new DisplayModel<PointFaceOrHostBasedFilter>(PointFaceOrHostBasedFilter.All.ToString(), Localization.GetString("globalCaptionAll"), PointFaceOrHostBasedFilter.All),
-                new DisplayModel<PointFaceOrHostBasedFilter>(PointFaceOrHostBasedFilter.OnlyFaceBased.ToString(), Localization.GetString("globalCaptionOnlyFaceBased"), PointFaceOrHostBasedFilter.OnlyFaceBased),//Face Elements
-                new DisplayModel<PointFaceOrHostBasedFilter>(PointFaceOrHostBasedFilter.OnlyHosted.ToString(), Localization.GetString("globalCaptionOnlyHosted"), PointFaceOrHostBasedFilter.OnlyHosted),//Hosted elements
+                new DisplayModel<PointFaceOrHostBasedFilter>(PointFaceOrHostBasedFilter.All.ToString(), Ac.Mui.Localization.GetString("globalCaptionAll"), PointFaceOrHostBasedFilter.All),
+                new DisplayModel<PointFaceOrHostBasedFilter>(PointFaceOrHostBasedFilter.OnlyFaceBased.ToString(), Ac.Mui.Localization.GetString("globalCaptionOnlyFaceBased"), PointFaceOrHostBasedFilter.OnlyFaceBased),//Face Elements
+                new DisplayModel<PointFaceOrHostBasedFilter>(PointFaceOrHostBasedFilter.OnlyHosted.ToString(), Ac.Mui.Localization.GetString("globalCaptionOnlyHosted"), PointFaceOrHostBasedFilter.OnlyHosted),//Hosted elements
 
             };
             
@@ -139,11 +137,11 @@ namespace ZenteTec.Revit.FramingExtensions4D.Classes.Smart
                 switch (Position)
                 {
                     case DimensionElementsInViewPosition.Front:
-                        return Localization.GetString("labelFrontElementsInView");
+                        return Ac.Mui.Localization.GetString("labelFrontElementsInView");
                     case DimensionElementsInViewPosition.Back:
-                        return Localization.GetString("labelBackElementsInView");
+                        return Ac.Mui.Localization.GetString("labelBackElementsInView");
                     case DimensionElementsInViewPosition.Sides:
-                        return Localization.GetString("labelSideElementsInView");
+                        return Ac.Mui.Localization.GetString("labelSideElementsInView");
                     default:
                         // Positions without a caption fall back to the enum member name.
                         return Position.ToString();

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using ZenteTec.Revit.FramingExtensions4D.Classes.Library;
 using ZenteTec.Revit.FramingExtensions4D.Classes.Utils;
+using ZenteTec.CommonControls.LoadFamilies;
 
 namespace ZenteTec.Revit.FramingExtensions4D.Classes.Mark.Numbering
 {

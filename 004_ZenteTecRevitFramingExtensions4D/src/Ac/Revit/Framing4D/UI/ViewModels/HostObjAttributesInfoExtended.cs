@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media.Imaging;
 using System.Xml.Serialization;
-using ZenteTec.Revit.FramingExtensions4D.Classes.Wall;
 using ZenteTec.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;

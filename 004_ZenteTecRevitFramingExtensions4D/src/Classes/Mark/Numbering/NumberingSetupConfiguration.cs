@@ -1,0 +1,14 @@
+namespace ZenteTec.Revit.FramingExtensions4D.Classes.Mark.Numbering
+{
+    /// <summary>
+    /// A stored numbering setup.
+    /// </summary>
+    public class NumberingSetupConfiguration
+    {
+    }
+
+    public enum SortAndNumberingType
+    {
+        SortStrConnectionsByMark,
+    }
+}
