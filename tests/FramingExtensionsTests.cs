@@ -8,7 +8,7 @@ using ZenteTec.Revit.FramingExtensions4D.Classes.DataClasses;
 using ZenteTec.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using ZenteTec.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
 using ZenteTec.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
-using ZenteTec.Revit.FramingExtensions4D.Classes.Enums;
+using ZenteTec.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 using ZenteTec.Revit.FramingExtensions4D.Classes.Framing.CustomJoins;
 using ZenteTec.Revit.FramingExtensions4D.Classes.Framing.Update;
 using ZenteTec.Revit.FramingExtensions4D.Classes.Framing.Update.TopBottomPlates.Services.Miter;

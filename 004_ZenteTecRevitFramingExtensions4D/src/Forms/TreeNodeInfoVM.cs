@@ -1,5 +1,4 @@
 using Prism.Events;
-using Prism.Mvvm;
 using System.Windows.Controls;
 using ZenteTec.CommonControls.UI.TreeConfiguration.Classes;
 using System.ComponentModel;
@@ -7,7 +6,6 @@ using System.Windows;
 using ZenteTec.Wpf.Extensions.ObservableCollections;
 using ZenteTec.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using CsvHelper.Configuration;
-using ZenteTec.Geometry.Services;
 using ZenteTec.Revit.FramingExtensions4D.Forms.SmartAssemblies;
 using ZenteTec.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
 using ZenteTec.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;

@@ -2,8 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using ZenteTec.CommonControls.UI.TreeConfiguration.Classes;
 using ZenteTec.Revit.FramingExtensions4D.Classes.Utils;
+using ZenteTec.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using ZenteTec.Wpf.Extensions.EventsHandlers.WeakAction;
-using ZenteTec.Wpf.Styles.Editors.ItemGetters.NoCustomIcon;
 
 namespace ZenteTec.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {

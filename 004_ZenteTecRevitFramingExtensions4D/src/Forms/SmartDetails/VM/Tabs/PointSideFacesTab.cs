@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using ZenteTec.CommonControls.UI.TreeConfiguration.Classes;
 using ZenteTec.Revit.FramingExtensions4D.Classes.Utils;
+using ZenteTec.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using ZenteTec.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace ZenteTec.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

@@ -9,7 +9,6 @@ using ZenteTec.Wpf.Extensions.ObservableCollections;
 using ZenteTec.CommonControls.UI.TreeConfiguration;
 using ZenteTec.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using ZenteTec.ElementUtils;
-using ZenteTec.WorkshopDrawings.Classes.CNC.Csv;
 using System.Windows.Controls;
 using System.Windows;
 

@@ -1,5 +1,4 @@
 using ZenteTec.CommonControls.UI.TreeConfiguration.Classes;
-using ZenteTec.Localization.Base;
 using ZenteTec.Revit.FramingExtensions4D.Classes.Utils;
 using ZenteTec.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using ZenteTec.Wpf.Extensions.EventsHandlers.WeakAction;

@@ -1,4 +1,4 @@
-namespace ZenteTec.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels
+namespace ZenteTec.Revit.FramingExtensions4D.Core
 {
     public enum UserProficiencyLevel
     {
