@@ -15,3 +15,26 @@ namespace ZenteTec.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
     {
     }
 }
+
+namespace ZenteTec.GeometryAnalyzer.GeometryParsers.BrickParsers
+{
+    using ZenteTec.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+    /// <summary>
+    /// A block parsed from its beam.
+    /// </summary>
+    public interface IParsedBrick
+    {
+        IParsedElement ParsedBeam { get; }
+    }
+}
+
+namespace ZenteTec.GeometryAnalyzer.GeometryParsers.PartParsers
+{
+    /// <summary>
+    /// A sheathing board as parsed.
+    /// </summary>
+    public interface IParsedSheat
+    {
+    }
+}

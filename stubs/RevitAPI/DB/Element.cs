@@ -15,6 +15,9 @@ public class Element
     public Location Location { get; set; }
     public Category Category { get; set; }
     public List<Parameter> Parameters { get; } = [];
+    public ElementId TypeId { get; set; } = ElementId.InvalidElementId;
+
+    public ElementId GetTypeId() => TypeId;
 
     public Parameter LookupParameter(string name) => Parameters.Find(p => p.Definition.Name == name);
 

@@ -1,9 +1,6 @@
 using System.Windows.Controls;
-using ZenteTec.CommonControls.Contracts.Ordering;
 using ZenteTec.Wpf.Extensions;
 using ZenteTec.CommonControls.UI.Ordering;
-using ZenteTec.CncWood.Contracts.FramingExtensions;
-using ZenteTec.CommonControls.UI.Plugin;
 
 namespace ZenteTec.CncWood.ExporterConfiguration.OrderFramesBy;
 

@@ -1,4 +1,3 @@
-using ZenteTec.CommonControls.UI.Plugin;
 using ZenteTec.Wpf.Extensions;
 using System.Windows.Controls;
 

@@ -1,6 +1,5 @@
 using ZenteTec.ElementExtentions;
 using ZenteTec.GeometryAnalyzer.GeometryParsers.BrickParsers;
-using ZenteTec.CncWood.Service.Frame.LayeredFrame.Layering.LayerParams.Model;
 using BTLxXml;
 using System;
 
