@@ -9,6 +9,22 @@ public abstract class Curve : GeometryObject
     public XYZ GetEndPoint(int index) => index == 0 ? Start : End;
 
     public double Length => Start.DistanceTo(End);
+
+    /// <summary>
+    /// Overlap, with the crossing point, when the two segments cross; otherwise Disjoint.
+    /// </summary>
+    public SetComparisonResult Intersect(Curve other, out IntersectionResultArray results)
+    {
+        results = new IntersectionResultArray();
+        var point = CurveIntersection.CrossingPoint(Start, End, other.Start, other.End);
+        if (point == null)
+        {
+            return SetComparisonResult.Disjoint;
+        }
+
+        results.Append(new IntersectionResult { XYZPoint = point });
+        return SetComparisonResult.Overlap;
+    }
 }
 
 public class Line : Curve
