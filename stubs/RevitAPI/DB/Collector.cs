@@ -21,8 +21,6 @@ public class FilteredElementCollector : IEnumerable<Element>
         return this;
     }
 
-    public IList<Element> ToElements() => _elements.ToList();
-
     public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
 
     IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

@@ -38,8 +38,6 @@ public class Line : Curve
     public static Line CreateBound(XYZ start, XYZ end) => new(start, end);
 
     public XYZ Direction => End.Subtract(Start).Normalize();
-
-    public XYZ Origin => Start;
 }
 
 public class GeometryObject
