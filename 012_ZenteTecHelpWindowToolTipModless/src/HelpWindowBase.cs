@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
 
@@ -17,6 +18,7 @@ namespace ZenteTec.HelpWindow.ToolTipModlessWindow
 		{
 			_helpWindow = new Window { ShowInTaskbar = false, WindowStyle = WindowStyle.ToolWindow };
 			_helpState = new ShowWindowState(_helpWindow);
+			_helpWindow.Closing += OnHelpWindowClosing;
 			PreviewKeyDown += OnHelpKeyDown;
 		}
 
@@ -29,6 +31,18 @@ namespace ZenteTec.HelpWindow.ToolTipModlessWindow
 
 			_helpState = _helpState.ChangeState(this);
 			PlaceHelpWindow();
+		}
+
+		/// <summary>
+		/// The pop-up's X hides it the way F1 does, so the next F1 shows it again.
+		/// </summary>
+		private void OnHelpWindowClosing(object sender, CancelEventArgs e)
+		{
+			if (_helpState.IsShown())
+			{
+				e.Cancel = true;
+				_helpState = _helpState.ChangeState(this);
+			}
 		}
 
 		protected void TreeConfigMainWindow_OnLocationChanged(object sender, EventArgs e)
