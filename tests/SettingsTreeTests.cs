@@ -141,6 +141,7 @@ public class SettingsTreeTests
     public void SetTabNames_NamesProvidersWithSuffixesSkipsAndInnerProviders()
     {
         var nogging = new NoggingInfoVM { StudsType = StudType.NoggingStud, Index = 2, DisplayName = "old" };
+        var fourteenth = new NoggingInfoVM { StudsType = StudType.NoggingStud, Index = 13 };
         var block = new NoggingBlockVm { StudsType = StudType.NoggingStud, Index = 0 };
         var grouped = new RuleParameterExtendedProvider { StudsType = StudType.INVALID, GroupName = "Group" };
         var custom = new RuleParameterExtendedProvider { TAG = "CustomDisplayName", StudsType = StudType.KingStud, DisplayName = "mine" };
@@ -150,14 +151,14 @@ public class SettingsTreeTests
         var skipped = new RuleParameterExtendedProvider { StudsType = StudType.KingStud, DisplayName = "skipped" };
         var tabs = new ObservableCollectionEx<NameIRuleParameterProviderExtended>(new[]
         {
-            new NameIRuleParameterProviderExtended { TAG = "Nogging", RuleParamProvider = new(new IRuleParameterExtendedProvider[] { nogging, block, grouped, custom, header }) },
+            new NameIRuleParameterProviderExtended { TAG = "Nogging", RuleParamProvider = new(new IRuleParameterExtendedProvider[] { nogging, fourteenth, block, grouped, custom, header }) },
             new NameIRuleParameterProviderExtended { TAG = "DetailsOnStud", RuleParamProvider = new(new[] { skipped }) },
             null,
         });
 
         new TreeNodesInfoVM().SetTabNames(tabs, StructuralMaterialType.Wood);
 
-        Assert.Equal(new[] { "NoggingStud III", "NoggingStud 1", "Group", "mine", "kept", "HeaderStud", "skipped" },
-            new[] { nogging, block, grouped, custom, header, inner, skipped }.Select(p => p.DisplayName));
+        Assert.Equal(new[] { "NoggingStud III", "NoggingStud XIV", "NoggingStud 1", "Group", "mine", "kept", "HeaderStud", "skipped" },
+            new[] { nogging, fourteenth, block, grouped, custom, header, inner, skipped }.Select(p => p.DisplayName));
     }
 }

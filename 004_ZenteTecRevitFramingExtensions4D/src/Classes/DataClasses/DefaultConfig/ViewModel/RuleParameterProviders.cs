@@ -31,16 +31,32 @@ namespace ZenteTec.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.V
 {
     public class NoggingInfoVM : RuleParameterExtendedProvider
     {
-        private static readonly string[] Roman = { "I", "II", "III", "IV", "V", "VI", "VII", "VIII", "IX", "X" };
+        private static readonly (int Value, string Numeral)[] Roman =
+            { (1000, "M"), (900, "CM"), (500, "D"), (400, "CD"), (100, "C"), (90, "XC"), (50, "L"), (40, "XL"), (10, "X"), (9, "IX"), (5, "V"), (4, "IV"), (1, "I") };
 
         public int Index { get; set; }
 
         /// <summary>
-        /// Nothing for the first nogging, then " II", " III" and so on.
+        /// Nothing for the first nogging, then the Roman number of index + 1: " II", " III" and so on.
         /// </summary>
         public static string GetRomanNumberFromIndexSkipFirst(int index)
         {
-            return index <= 0 ? "" : " " + Roman[index];
+            if (index <= 0)
+            {
+                return "";
+            }
+
+            var number = index + 1;
+            var text = " ";
+            foreach (var (value, numeral) in Roman)
+            {
+                for (; number >= value; number -= value)
+                {
+                    text += numeral;
+                }
+            }
+
+            return text;
         }
     }
 
