@@ -156,7 +156,7 @@ public class FramingExtensionsTests
         Assert.False(filter.AllowReference(null, XYZ.Zero));
 
         var copies = new CopiedFrameElementFilter();
-        Assert.Equal(new[] { false, true, false }, new[] { stud, copy, plain }.Select(copies.AllowElement));
+        Assert.Equal(new[] { false, true, false, false }, new[] { stud, copy, plain, null }.Select(copies.AllowElement));
     }
 
     [Fact]

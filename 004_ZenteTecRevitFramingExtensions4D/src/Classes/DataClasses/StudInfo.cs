@@ -55,7 +55,7 @@ namespace ZenteTec.Revit.FramingExtensions4D.Classes.DataClasses
         public static StudInfo GetStudInfoFromElement(Element element)
         {
             var schema = Schema.Lookup(SchemaGuid);
-            if (schema == null)
+            if (schema == null || element == null)
             {
                 return null;
             }
