@@ -8,6 +8,9 @@ public abstract class Curve : GeometryObject
 
     public XYZ GetEndPoint(int index) => index == 0 ? Start : End;
 
+    /// <summary>A reference to the curve's end at that index, carrying the end's point.</summary>
+    public Reference GetEndPointReference(int index) => new(GetEndPoint(index));
+
     public double Length => Start.DistanceTo(End);
 
     /// <summary>

@@ -12,9 +12,14 @@ public class Reference
         ElementId = element.Id;
     }
 
+    internal Reference(XYZ globalPoint)
+    {
+        GlobalPoint = globalPoint;
+    }
+
     public ElementId ElementId { get; }
 
-    public XYZ GlobalPoint { get; set; }
+    public XYZ GlobalPoint { get; }
 }
 
 public class ReferenceArray : IEnumerable<Reference>

@@ -58,8 +58,8 @@ public class ElementMeasurerGeneric
         }
 
         var references = new ReferenceArray();
-        references.Append(new Reference(element) { GlobalPoint = line.GetEndPoint(0) });
-        references.Append(new Reference(element) { GlobalPoint = line.GetEndPoint(1) });
+        references.Append(line.GetEndPointReference(0));
+        references.Append(line.GetEndPointReference(1));
         var targetView = view ?? _viewProvider?.Provide(_uiDoc.Document) ?? _uiDoc.ActiveView;
         dims.Add(Dimensioner.Create(_uiDoc.Document, targetView, line, references));
         return dims;
