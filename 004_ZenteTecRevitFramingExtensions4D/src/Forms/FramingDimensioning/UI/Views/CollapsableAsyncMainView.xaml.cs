@@ -83,11 +83,11 @@ namespace ZenteTec.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
       double previousWidth = e.PreviousSize.Width;
 
       // Runs only once: the first size change with a non-zero previous width. It then fixes the
-      // window to its content width, so later content changes do not resize it.
+      // window at that width, so later content changes do not resize it.
       if (_widthOnStart == 0 && previousWidth != 0)
       {
         _widthOnStart = newWidth;
-        SizeToContent = SizeToContent.Width;
+        SizeToContent = SizeToContent.Manual;
         Width = newWidth;
 
         // Collapsing waits until the start width is stored, so that expanding has a width to
