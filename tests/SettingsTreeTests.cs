@@ -130,7 +130,7 @@ public class SettingsTreeTests
         var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
         Assert.Equal("FloorWallFraming_Bottom_Plate_Cut", floor.GetPreviewImage("Bottom_Plate_Cut", StudType.BottomStud));
         Assert.Equal("FloorNogging", floor.GetPreviewImage("Nogging", StudType.NoggingStud));
-        Assert.Equal(floor.WindowFraming.PreviewResourceImage, floor.GetPreviewImage("WindowFraming", StudType.TopStud));
+        Assert.Equal("FloorOpeningFrame", floor.GetPreviewImage("WindowFraming", StudType.TopStud));
 
         var wall = new TreeNodesInfoVM(FrameHostType.WallFrame) { Ct = ConfigurationType.Wood };
         Assert.Equal("WallFraming_Top_Plate", wall.GetPreviewImage("WallFraming", StudType.TopStud));
