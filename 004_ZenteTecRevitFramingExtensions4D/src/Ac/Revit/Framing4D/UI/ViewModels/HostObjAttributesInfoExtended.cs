@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media.Imaging;
@@ -11,6 +12,8 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
 {
     public class HostObjAttributesInfoExtended: HostObjAttributesInfoBase
     {
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(System.IntPtr hObject);
 
         [XmlIgnore]
         public BitmapSource PreviewImage { get; set; }
@@ -56,8 +59,13 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
             var image = frameHostType.GetPreviewImage(new System.Drawing.Size(256, 256));
             if (image != null)
             {
-                PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(image.GetHbitmap(), System.IntPtr.Zero, Int32Rect.Empty,
-                    BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                using (image)
+                {
+                    var hBitmap = image.GetHbitmap();
+                    PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, System.IntPtr.Zero, Int32Rect.Empty,
+                        BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                    DeleteObject(hBitmap);
+                }
             }
         }
     }
