@@ -21,11 +21,7 @@ namespace ZenteTec.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
         private SheathingTrimmingConfiguration _config;
         private AddRemoveConfigurationTabBuilder _tabBuilder;
         private string _treeImagesBasePath;
-        /// <summary>
-        /// This field is static, so every builder shares the last settings passed in, and a node
-        /// built later picks up settings set by another builder.
-        /// </summary>
-        private static AdvancedExportSettingsVisibility _visibilitySettings;
+        private AdvancedExportSettingsVisibility _visibilitySettings;
         private SheathingTrimmingTreeNodeBuilder(TreeConfigMainWindow mainView)
         {
             _mainView = mainView;
