@@ -151,7 +151,7 @@ namespace ZenteTec.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
           image.SetResourceReference(TemplateProperty, "Icon_ArrowsLeft");
         }
 
-        Title = _title;
+        Title = _title ?? Title;
       }
       else
       {
@@ -163,7 +163,9 @@ namespace ZenteTec.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
           image.SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
         }
 
-        // The title is cleared because the collapsed strip is too narrow to show it.
+        // The title is cleared because the collapsed strip is too narrow to show it; without a
+        // title argument, the current title is kept for expanding.
+        _title = _title ?? Title;
         Title = "";
       }
     }
