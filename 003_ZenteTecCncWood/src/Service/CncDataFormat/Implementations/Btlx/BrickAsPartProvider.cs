@@ -39,12 +39,13 @@ namespace ZenteTec.CncWood.Service.CncDataFormat.Implementations.Btlx
                 part.ParsedLayer = layer;
                 return part;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                System.Diagnostics.Trace.TraceError("BTLx block part not built: " + ex);
             }
 
-            // Any exception while building yields null, so callers must handle a missing part.
+            // Any exception while building is traced and yields null, so callers must handle a
+            // missing part.
             return null;
         }
 
