@@ -32,7 +32,7 @@ public partial class SimpleSelectItemsMainWindow
 
     private void ViewClosing(object sender, CancelEventArgs e)
     {
-        var viewModel = ((ViewModelBase)DataContext);
+        var viewModel = (ViewModelBase)DataContext;
         // A false result keeps the window open.
         if (!viewModel.CanClose(null))
         {
@@ -45,10 +45,10 @@ public partial class SimpleSelectItemsMainWindow
         viewModel.CloseView(true);
     }
 
-    public void CloseView(bool b)
+    public void CloseView(bool result)
     {
         // Setting DialogResult throws unless the window was opened with ShowDialog.
-        DialogResult = b;
+        DialogResult = result;
         ((ViewModelBase)DataContext).Close -= CloseView;
         Close();
     }

@@ -31,7 +31,7 @@ public partial class SelectParametersMainView
 
     private void ViewClosing(object sender, CancelEventArgs e)
     {
-        var viewModel = ((ViewModelBase)DataContext);
+        var viewModel = (ViewModelBase)DataContext;
         if (!viewModel.CanClose(null))
         {
             e.Cancel = true;
@@ -43,10 +43,10 @@ public partial class SelectParametersMainView
         viewModel.CloseView(true);
     }
 
-    public void CloseView(bool b)
+    public void CloseView(bool result)
     {
         // Setting DialogResult throws unless the window was opened with ShowDialog.
-        DialogResult = b;
+        DialogResult = result;
         ((ViewModelBase)DataContext).Close -= CloseView;
         Close();
     }

@@ -23,8 +23,7 @@ public partial class SelectedParameterView : UserControl
         // Exceptions are discarded, so a failed row jump never escapes the key event.
         try
         {
-            DataGrid dataGrid = sender as DataGrid;
-            dataGrid?.SelectRowByKeyPress(e.Key);
+            (sender as DataGrid)?.SelectRowByKeyPress(e.Key);
         }
         catch (Exception)
         {
@@ -38,8 +37,7 @@ public partial class SelectedParameterView : UserControl
     {
         try
         {
-            var dataGrid = sender as DataGrid;
-            dataGrid?.SelectRowByKeyPress(e.Key);
+            (sender as DataGrid)?.SelectRowByKeyPress(e.Key);
         }
         catch (Exception)
         {
