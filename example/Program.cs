@@ -53,7 +53,7 @@ public static class Program
 
         var part = new Ezf.Part { PartId = "P1", PartUniqueId = stud.UniqueId, PartTypeName = "Stud", Material = "SPF", CutMe = true };
         var batch = new Ezf.Batch { Jobs = { new Ezf.Job { JobName = "Job 1", Bundles = { new Ezf.Bundle { BundleName = "Bundle A", BuildingComponents = { new Ezf.BuildingComponent { ComponentName = "Wall 1", Parts = { part } } } } } } } };
-        var ezx = EasyFrameEzx.CreateEzxFromEzfBatch(batch, [new EasyFramePartElementWrapper { P = part, E = stud }]);
+        var ezx = EasyFrameEzx.CreateEzxFromEzfBatch(batch, [new EasyFramePartElementWrapper { Part = part, Element = stud }]);
         var xml = new StringWriter();
         new XmlSerializer(typeof(EasyFrameEzx.EasyFrameData)).Serialize(xml, ezx);
         Console.WriteLine("EZX part list: " + string.Join(" ", xml.ToString().Split('\n').Select(l => l.Trim())));

@@ -57,7 +57,7 @@ public class CncWoodTests
             },
         };
 
-        var ezx = EasyFrameEzx.CreateEzxFromEzfBatch(batch, [new EasyFramePartElementWrapper { P = first, E = drilled }, new EasyFramePartElementWrapper { P = second, E = plain }]);
+        var ezx = EasyFrameEzx.CreateEzxFromEzfBatch(batch, [new EasyFramePartElementWrapper { Part = first, Element = drilled }, new EasyFramePartElementWrapper { Part = second, Element = plain }]);
 
         Assert.Equal(new[] { "1", "2" }, ezx.ArrayOfEzxPart.ConvertAll(p => p.Optionals.PartId));
         var part = ezx.ArrayOfEzxPart[0];

@@ -59,7 +59,7 @@ namespace ZenteTec.CncWood.BuisnessLogic.CncDataFormat.Implementations.EasyFrame
     /// </summary>
     public class EasyFramePartElementWrapper
     {
-        public EasyFrameEzf.EasyFrameEzf.Part P { get; set; }
-        public Element E { get; set; }
+        public EasyFrameEzf.EasyFrameEzf.Part Part { get; set; }
+        public Element Element { get; set; }
     }
 }

@@ -52,12 +52,12 @@ namespace ZenteTec.CncWood.BuisnessLogic.CncDataFormat.Implementations.EasyFrame
                             // structuralElements may be null, and then no part gets a diameter.
                             // Find returns the first wrapper with a matching PartUniqueId, so
                             // later duplicates are ignored.
-                            var seWrapper = structuralElements?.Find(x => x.P.PartUniqueId == ezfPart.PartUniqueId);
+                            var seWrapper = structuralElements?.Find(x => x.Part.PartUniqueId == ezfPart.PartUniqueId);
                             if(seWrapper != null) {
                                 // A hole is read only from a type parameter named "Hole Radius".
                                 // Without it SerializeDiameter stays false, so Diameter is left
                                 // out of the output instead of being written as zero.
-                                var holeParam = ZenteTec.ElementUtils.ParameterUtilsAc.GetTypeParameter(seWrapper.E, "Hole Radius");
+                                var holeParam = ZenteTec.ElementUtils.ParameterUtilsAc.GetTypeParameter(seWrapper.Element, "Hole Radius");
                                 if(holeParam != null) {
                                     optional.SerializeDiameter = true;
                                     optional.Diameter = ZenteTec.ElementUtils.ParameterUtilsAc.GetParameterValueAsDoubleNotNullable(holeParam);
@@ -65,7 +65,7 @@ namespace ZenteTec.CncWood.BuisnessLogic.CncDataFormat.Implementations.EasyFrame
                                     // The value is converted from API units to decimal inches at 3
                                     // places, then rounded again to 2. For example, a converted
                                     // 0.626 is written as 0.63.
-                                    optional.Diameter = System.Math.Round(Revit.UnitUtilities.MyUnit.ConvertToDecimalInchesFromApiWithRoundingSpecified(optional.Diameter, seWrapper.E.Document, 3), 2);
+                                    optional.Diameter = System.Math.Round(Revit.UnitUtilities.MyUnit.ConvertToDecimalInchesFromApiWithRoundingSpecified(optional.Diameter, seWrapper.Element.Document, 3), 2);
                                 }
                             }
 
