@@ -103,10 +103,10 @@ namespace ZenteTec.Revit.FramingExtensions4D.Forms
             // trigger a refresh.
             _sas.DimesnionPrioritys.Priority.ForEach(x=>x.PropertyChanged +=new PropertyChangedEventHandler(SettingsChangeed));
             _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += new PropertyChangedEventHandler(SettingsChangeed);
-            TestInit();
+            InitTreeNodes();
             
         }
-        private void TestInit()
+        private void InitTreeNodes()
         {
             var gt1 = new CommonDimensioningInViewTabProvider();
             var gt2 = new DimensioningRulesTabProvider();
@@ -158,13 +158,13 @@ namespace ZenteTec.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                foreach (TreeViewNodeProvider t in TreeNodes)
+                foreach (TreeViewNodeProvider node in TreeNodes)
                 {
-                    foreach (ITreeViewTabProvider t2 in t.TabsProvider)
+                    foreach (ITreeViewTabProvider tab in node.TabsProvider)
                     {
                         // The method must take exactly one SmartAssembliesSettingsVM argument; any
                         // other signature throws inside Invoke and the catch swallows it.
-                        try { t2.GetType().GetMethod("RefreshTabImages")?.Invoke(t2,new object[] { SAS }); } 
+                        try { tab.GetType().GetMethod("RefreshTabImages")?.Invoke(tab,new object[] { SAS }); } 
                         catch { }
                     }
                 }

@@ -31,8 +31,8 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
         {
             get
             {
-                var hostObjAttributes = FrameHostType as WallType;
-                if (hostObjAttributes?.Kind == WallKind.Curtain)
+                var wallType = FrameHostType as WallType;
+                if (wallType?.Kind == WallKind.Curtain)
                 {
                     return Visibility.Visible;
                 }

@@ -18,9 +18,8 @@ namespace ZenteTec.Revit.FramingExtensions4D.Classes.Selection
                     // The category is checked for null before its Id is read.
                     if (element.Category == null) return false;                    
                     if (!GLOBAL_PARAMETERS.allowedCategoriesInt.Contains(element.Category.Id.IntOrLong())) return false;
-                    if (element is FamilyInstance)
+                    if (element is FamilyInstance fec)
                     {
-                        FamilyInstance fec = element as FamilyInstance;
                         // A throw from HasStudInfo refuses this element rather than aborting the
                         // pick.
                         try
