@@ -32,21 +32,21 @@ public class SingleElementMeasurerGeneric : IElementMeasurer<Element>
         IList<Dimension> dims = null;
         if (item != null)
         {
-            ElementMeasurerGeneric ms = null;
+            ElementMeasurerGeneric measurer;
             // A null view falls back to the measurer built from the UI document alone.
             if (_view != null)
             {
-                ms = new ElementMeasurerGeneric(_docH.UiDoc, new QuickProvider<View>(_view));
+                measurer = new ElementMeasurerGeneric(_docH.UiDoc, new QuickProvider<View>(_view));
             }
             else
             {
-                ms = new ElementMeasurerGeneric(_docH.UiDoc);
+                measurer = new ElementMeasurerGeneric(_docH.UiDoc);
             }
 
             // The dimension type must be set before measuring so new dimensions take the rule's
             // style.
-            ms.Dimensioner.DimensionType = _dimensionTypeProvider.GetDimensionType(_measurementRule.DimensionType.Id);
-            dims = ms.MeasureElement(item, _measurementRule, _view);
+            measurer.Dimensioner.DimensionType = _dimensionTypeProvider.GetDimensionType(_measurementRule.DimensionType.Id);
+            dims = measurer.MeasureElement(item, _measurementRule, _view);
         }
 
         return dims;
